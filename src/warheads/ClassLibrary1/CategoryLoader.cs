@@ -34,13 +34,13 @@ namespace ModernNavalWeaponSystem
             availableParts.Clear();
             availableParts.AddRange(PartLoader.LoadedPartsList.MNWSParts());
             var icon = GameDatabase.Instance.GetTexture("MNWS/Plugins/MNWSIcon", false);
-            Icon BlastIcon = new Icon("MNWS", icon, icon, false);
+            Icon categoryIcon = new Icon("MNWS", icon, icon, false);
             var filter = PartCategorizer.Instance.filters.Find(f => f.button.categoryName == "Filter by Function");
             if (filter == null) { Debug.Log("filter is null"); return; }
             PartCategorizer.AddCustomSubcategoryFilter(filter,
                         "MNWS",
                         KSP.Localization.Localizer.Format("#autoLOC_MNWS_Category"),
-                        BlastIcon,
+                        categoryIcon,
                         p => availableParts.Contains(p));
         }
         private static readonly List<AvailablePart> availableParts = new List<AvailablePart>();
