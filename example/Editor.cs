@@ -1,5 +1,5 @@
 // The start: it does KSP's part.
-#:project ../src/warheads/ClassLibrary1/ClassLibrary1.csproj
+#:project ../src/ModernNavalWeaponSystem/ModernNavalWeaponSystem.csproj
 using KSP.UI.Screens;
 using ModernNavalWeaponSystem;
 
